@@ -14,8 +14,7 @@ namespace TreeViewComplexHierarchyExample
             var Foos = new Foos();
             // This Foo is named "Foo 2" and sits inside the Foos group, one level below the top
             // record "Foo 1".
-            var Foo1 = new Foo("Foo 2");
-            Foos.Children.Add(Foo1);
+            Foos.Children.Add(new Foo("Foo 2"));
 
             var Bars = new Bars();
             Bars.Children.Add(new Bar("Bar"));
@@ -31,10 +30,10 @@ namespace TreeViewComplexHierarchyExample
 
             // The tree binds to a collection, so the single top record is wrapped in a one-item
             // list.
-            var Foos2 = new ObservableCollection<Foo>();
-            Foos2.Add(Foo);
+            var TopFoos = new ObservableCollection<Foo>();
+            TopFoos.Add(Foo);
 
-            radTreeView.ItemsSource = Foos2;
+            radTreeView.ItemsSource = TopFoos;
         }
     }
 }
